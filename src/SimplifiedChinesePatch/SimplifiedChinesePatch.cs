@@ -12,15 +12,13 @@ namespace SimplifiedChinesePatch
         public static IEnumerable<string> TargetDLLs { get; } = Array.Empty<string>();
         public static void Finish()
         {
-            string getName = @"\arialuni_sdf_u2018";
             string configPath = Paths.ConfigPath;
-            string rootPath = Paths.GameRootPath + getName;
+            string rootPath = Paths.GameRootPath + @"\arialuni_sdf_u2018";
             FileInfo configItem = new FileInfo(configPath + @"\Translation\zh\state.txt");
             FileInfo targetFont = new FileInfo(rootPath);
             if (!configItem.Exists | !targetFont.Exists)
             {
-                string getFontPath = @"\Translation\zh\Text\arialuni_sdf_u2018";
-                string confFontPath = configPath + getFontPath;
+                string confFontPath = configPath + @"\Translation\zh\Text\arialuni_sdf_u2018";
                 FileInfo getFont = new FileInfo(confFontPath);
                 Logger.LogInfo("检测到游戏根目录无最新版字体文件，准备开始复制...");
                 if (getFont.Exists)
