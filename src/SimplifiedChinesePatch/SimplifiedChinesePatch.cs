@@ -19,12 +19,12 @@ namespace SimplifiedChinesePatch
             if (!configItem.Exists | !targetFont.Exists)
             {
                 string confFontPath = configPath + @"\Translation\zh\Text\arialuni_sdf_u2018";
-                FileInfo getFont = new FileInfo(confFontPath);
+                FileInfo modFont = new FileInfo(confFontPath);
                 Logger.LogInfo("检测到游戏根目录无最新版字体文件，准备开始复制...");
-                if (getFont.Exists)
+                if (modFont.Exists)
                 {
                     if (targetFont.Exists) targetFont.Delete();
-                    getFont.CopyTo(rootPath);
+                    modFont.CopyTo(rootPath);
                     File.Create(configPath + @"\Translation\zh\state.txt").Dispose();
                     Logger.LogInfo("字体文件复制完成！！！");
                 }
